@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.Mix.Clients.Dtos;
+
+public record CreateUpdateMixClientDto(string Name, string DeviceNo, string Remark);

@@ -1,0 +1,9 @@
+namespace Zalvotia.Ics.Mix.Enums;
+
+public enum MixAlarmLevel
+{
+	Normal,
+	Low,
+	Medium,
+	High
+}

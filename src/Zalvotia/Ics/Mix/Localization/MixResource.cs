@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.Mix.Localization;
+
+public class MixResource;
