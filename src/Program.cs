@@ -7,8 +7,10 @@ builder.WebHost.UseStaticWebAssets();
 var application = builder.Services.AddApplication<MixWebModule>();
 var app = builder.Build();
 application.Initialize(app.Services);
-using var scope = app.Services.CreateScope();
-scope.ServiceProvider.GetRequiredService<MixDbContext>().Database.EnsureCreated();
+using (var scope = app.Services.CreateScope())
+{
+	scope.ServiceProvider.GetRequiredService<MixDbContext>().Database.EnsureCreated();
+}
 app.UseAbpStaticFiles();
 app.MapRazorPages();
 app.MapControllers();
